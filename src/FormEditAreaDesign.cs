@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DB = DashBoard.Common;
-using CommonFunc = DashBoard.Common.Functions;
 
 namespace AIBoxZoneCountViewer {
 	/// <summary>

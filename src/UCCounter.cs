@@ -78,7 +78,7 @@ namespace AIBoxZoneCountViewer
             {
                 ChartMain.Series.Clear();
                 ChartMain.ChartAreas.Clear();
-                foreach (var uc in Controls.OfType<UCMapInfo>()) { Controls.Remove(uc); }
+                foreach (var uc in Controls.OfType<UCSubCounter>()) { Controls.Remove(uc); }
                 Height = HeightDef;
 
                 if (counter == null) return;

@@ -1,0 +1,5 @@
+using System.Windows.Forms;
+namespace AIBoxZoneCountViewer {
+    // SKELETON: issue 3 replaces this file
+    public partial class FormLogin : Form { }
+}

@@ -1,0 +1,6 @@
+// SKELETON: issue 5 replaces this file
+namespace AIBoxStub {
+    public static class Program {
+        public static int Main(string[] args) => 0;
+    }
+}
