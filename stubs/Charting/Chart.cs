@@ -44,6 +44,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
             BackColor = Color.White;
         }
 
+        /// <summary>ズーム中の X 軸を動かすスクロールバー（ScrollBar.Enabled のとき表示）</summary>
+        private HScrollBar XScroll;
+
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -65,6 +68,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     if (double.IsNaN(area.AxisY.Maximum)) area.AxisY.Maximum = pts.Count > 0 ? Math.Max(area.AxisY.Minimum + 1, Math.Ceiling(pts.Max(p => p.YValue) * 1.1)) : area.AxisY.Minimum + 1;
                     DrawArea(g, area, series);
                 }
+                else if (XScroll != null) XScroll.Visible = false;
                 DrawLegend(g);
                 PostPaint?.Invoke(this, new ChartPaintEventArgs(g));
             }
@@ -73,7 +77,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private void DrawArea(Graphics g, ChartArea area, System.Collections.Generic.List<Series> series)
         {
-            int legendH = Legends.Count > 0 ? Font.Height + 6 : 0;
+            UpdateScrollBar(area.AxisX);
+            int legendH = (Legends.Count > 0 ? Font.Height + 6 : 0) + (XScroll != null && XScroll.Visible ? XScroll.Height : 0);
             var plot = new Rectangle(50, 8, Math.Max(1, Width - 60), Math.Max(1, Height - 30 - legendH));
             var ax = area.AxisX; var ay = area.AxisY;
             double x0 = ax.ScaleView.ViewMinimum ?? ax.Minimum, x1 = ax.ScaleView.ViewMaximum ?? ax.Maximum;
@@ -170,10 +175,39 @@ namespace System.Windows.Forms.DataVisualization.Charting
             g.Clip = clip;
         }
 
+        private void UpdateScrollBar(Axis ax)
+        {
+            var v = ax.ScaleView;
+            bool show = ax.ScrollBar.Enabled && v.ViewMinimum.HasValue && v.ViewMaximum.HasValue && !double.IsNaN(ax.Minimum) && !double.IsNaN(ax.Maximum);
+            if (XScroll == null)
+            {
+                if (!show) return;
+                XScroll = new HScrollBar() { Dock = DockStyle.Bottom };
+                XScroll.Scroll += (s, e) =>
+                {
+                    var a = ChartAreas.FirstOrDefault()?.AxisX;
+                    if (a == null || !a.ScaleView.ViewMinimum.HasValue) return;
+                    double width = a.ScaleView.ViewMaximum.Value - a.ScaleView.ViewMinimum.Value;
+                    double start = a.Minimum + (a.Maximum - a.Minimum) * e.NewValue / 1000.0;
+                    a.ScaleView.Zoom(start, start + width);
+                    Invalidate();
+                };
+                Controls.Add(XScroll);
+            }
+            XScroll.Visible = show;
+            if (!show) return;
+            // 0～1000 を軸の全範囲に対応させる
+            double range = ax.Maximum - ax.Minimum;
+            XScroll.LargeChange = Math.Max(1, (int)((v.ViewMaximum.Value - v.ViewMinimum.Value) / range * 1000));
+            XScroll.SmallChange = Math.Max(1, XScroll.LargeChange / 8);
+            XScroll.Maximum = 1000;
+            XScroll.Value = Math.Max(0, Math.Min(1000 - XScroll.LargeChange + 1, (int)((v.ViewMinimum.Value - ax.Minimum) / range * 1000)));
+        }
+
         private void DrawLegend(Graphics g)
         {
             if (Legends.Count == 0 || Series.Count == 0) return;
-            float x = 50, y = Height - Font.Height - 4;
+            float x = 50, y = Height - Font.Height - 4 - (XScroll != null && XScroll.Visible ? XScroll.Height : 0);
             foreach (var s in Series)
             {
                 using (var br = new SolidBrush(s.DrawColor)) g.FillRectangle(br, x, y + 3, 10, Font.Height - 6);
