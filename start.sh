@@ -23,8 +23,11 @@ stub=$!
 trap 'kill $stub 2>/dev/null' EXIT
 
 cd src/bin/Debug/net48
+# Mono では他のプロセス名が実行中のランタイム名になるため、プログラム名のランタイムで起動して
+# Program の多重起動チェックが他のビューアーを見つけられるようにする
+cp -u "$(readlink -f "$(command -v mono)")" AIBoxZoneCountViewer
 if [ -n "${DISPLAY:-}" ]; then
-  mono AIBoxZoneCountViewer.exe
+  ./AIBoxZoneCountViewer AIBoxZoneCountViewer.exe
 else
-  xvfb-run -a -s "-screen 0 1920x1080x24" mono AIBoxZoneCountViewer.exe
+  xvfb-run -a -s "-screen 0 1920x1080x24" ./AIBoxZoneCountViewer AIBoxZoneCountViewer.exe
 fi
