@@ -52,7 +52,7 @@ namespace AIBoxStub {
         }
 
         /// <summary>
-        /// 待ち受けを開始（待ち受け開始後に戻る）
+        /// 待ち受けを開始（待ち受け開始後に戻る）。Stop後にもう一度呼べば再開する
         /// </summary>
         public void Start() {
             Listener.Start();
@@ -69,11 +69,12 @@ namespace AIBoxStub {
             }
             Running = false;
             TmPost?.Dispose();
-            Listener.Close();
+            Listener.Stop();
         }
 
         public void Dispose() {
             Stop();
+            Listener.Close();
             PostClient.Dispose();
         }
 
