@@ -13,7 +13,6 @@ namespace AIBoxZoneCountViewer.Tests {
         /// </summary>
         [Fact]
         public void AddRenameDeleteThenReload() {
-            Environment.CurrentDirectory = Application.StartupPath;
             File.Delete("maps.dat");
             CounterData.Maps = new List<Map>();
             int updated = 0;
