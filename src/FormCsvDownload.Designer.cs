@@ -92,6 +92,7 @@ namespace AIBoxZoneCountViewer {
 			// 
 			// DTPStart
 			// 
+			this.DTPStart.Format = System.Windows.Forms.DateTimePickerFormat.Short;
 			this.DTPStart.Location = new System.Drawing.Point(76, 80);
 			this.DTPStart.Name = "DTPStart";
 			this.DTPStart.Size = new System.Drawing.Size(114, 25);
@@ -99,6 +100,7 @@ namespace AIBoxZoneCountViewer {
 			// 
 			// DTPEnd
 			// 
+			this.DTPEnd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
 			this.DTPEnd.Location = new System.Drawing.Point(222, 80);
 			this.DTPEnd.Name = "DTPEnd";
 			this.DTPEnd.Size = new System.Drawing.Size(114, 25);
