@@ -122,7 +122,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 {
                     g.DrawLine(grid, px(v), plot.Top, px(v), plot.Bottom);
                     string s = dt ? DateTime.FromOADate(v).ToString(ax.LabelStyle.Format ?? "HH:mm") : v.ToString(ax.LabelStyle.Format ?? "");
-                    g.DrawString(s, Font, br, px(v) - g.MeasureString(s, Font).Width / 2, plot.Bottom + 2);
+                    float sw = g.MeasureString(s, Font).Width;
+                    g.DrawString(s, Font, br, Math.Min(px(v) - sw / 2, Width - sw), plot.Bottom + 2);
                 }
                 foreach (var sl in ay.StripLines)
                 {
