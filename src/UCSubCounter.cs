@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -115,6 +116,8 @@ namespace AIBoxZoneCountViewer
                 };
                 var datap = await CountLogger.GetTotalSubCount(Counter.Uuid, Counter.Time.AddHours(-6), Counter.Time, 5, IsEnter);
                 foreach (var dy in datap) { series.Points.AddXY(dy.Key, dy.Value); }
+                // 行が低いので、目盛は 0 を含めて３本程度の整数にする
+                area.AxisY.Interval = Math.Max(1, Math.Ceiling(datap.Select(dy => dy.Value).DefaultIfEmpty(0).Max() / 2.0));
                 ChartMain.Series.Add(series);
             }
             catch (Exception ex) { CommonFunc.ErrLogWrite(ex); }
