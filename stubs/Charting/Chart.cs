@@ -70,7 +70,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 }
                 else if (XScroll != null) XScroll.Visible = false;
                 DrawLegend(g);
+                // PostPaint で目盛ラベルが付け替えられたら描き直す
+                int labels = ChartAreas.Sum(a => a.AxisY.CustomLabels.Count);
                 PostPaint?.Invoke(this, new ChartPaintEventArgs(g));
+                if (labels != ChartAreas.Sum(a => a.AxisY.CustomLabels.Count)) Invalidate();
             }
             catch (Exception ex) { Console.Error.WriteLine(ex); }
         }
