@@ -104,30 +104,30 @@ namespace AIBoxZoneCountViewer {
 		private void ShowFields() {
 			GroupEdit.Enabled = (EditArea != null);
 			PictureMap.Invalidate();
-			if(EditArea == null) { return; }
-			TextName.Text = EditArea.Name;
-			TextUuid.Text = EditArea.Uuid;
-			RadioZone.Checked = EditArea.Zone;
-			RadioCar.Checked = !EditArea.Zone && EditArea.Car;
-			RadioPerson.Checked = !EditArea.Zone && !EditArea.Car;
-			ShowRect();
+			// 編集中のエリアがなければ空欄を表示
+			Area area = EditArea ?? new Area();
+			TextName.Text = area.Name;
+			TextUuid.Text = area.Uuid;
+			RadioZone.Checked = area.Zone;
+			RadioCar.Checked = !area.Zone && area.Car;
+			RadioPerson.Checked = !area.Zone && !area.Car;
+			ShowRect(area.Rect);
 			for(int i = 0; i < 7; i++) {
 				// 7日分そろっていない場合、IsOpen と同じく休止として表示
-				OpenTime ot = (EditArea.OpenTimes.Count == 7) ? EditArea.OpenTimes[i] : null;
+				OpenTime ot = (area.OpenTimes?.Count >= 7) ? area.OpenTimes[i] : null;
 				ComboOpen[i].SelectedIndex = (ot == null || ot.Closed) ? 0 : ot.FullOpen ? 1 : 2;
 				DTPStart[i].Value = DateTime.Today.Add(ot?.TmStart.TimeOfDay ?? TimeSpan.Zero);
 				DTPEnd[i].Value = DateTime.Today.Add(ot?.TmEnd.TimeOfDay ?? TimeSpan.Zero);
 			}
-			NumCapacity.Value = EditArea.Capacity;
-			NumLevelLow.Value = EditArea.CrowdLevelLow;
-			NumLevelHigh.Value = EditArea.CrowdLevelHigh;
-			PanelColor1.BackColor = EditArea.CrowdColor1;
-			PanelColor2.BackColor = EditArea.CrowdColor2;
-			PanelColor3.BackColor = EditArea.CrowdColor3;
+			NumCapacity.Value = area.Capacity;
+			NumLevelLow.Value = area.CrowdLevelLow;
+			NumLevelHigh.Value = area.CrowdLevelHigh;
+			PanelColor1.BackColor = area.CrowdColor1;
+			PanelColor2.BackColor = area.CrowdColor2;
+			PanelColor3.BackColor = area.CrowdColor3;
 		}
 
-		private void ShowRect() {
-			Rectangle r = EditArea.Rect;
+		private void ShowRect(Rectangle r) {
 			LabelRectValue.Text = r.IsEmpty ? "マップ上をドラッグして指定してください" : $"X:{r.X}  Y:{r.Y}  幅:{r.Width}  高さ:{r.Height}";
 		}
 
@@ -174,8 +174,9 @@ namespace AIBoxZoneCountViewer {
 				EditArea.OpenTimes = Enumerable.Range(0, 7).Select(i => new OpenTime {
 					Closed = (ComboOpen[i].SelectedIndex == 0),
 					FullOpen = (ComboOpen[i].SelectedIndex == 1),
-					TmStart = DTPStart[i].Value,
-					TmEnd = DTPEnd[i].Value,
+					// 時刻のみ保存
+					TmStart = new DateTime(DTPStart[i].Value.TimeOfDay.Ticks),
+					TmEnd = new DateTime(DTPEnd[i].Value.TimeOfDay.Ticks),
 				}).ToList();
 				EditArea.Capacity = (int)NumCapacity.Value;
 				EditArea.CrowdLevelLow = (int)NumLevelLow.Value;
@@ -264,7 +265,7 @@ namespace AIBoxZoneCountViewer {
 						NewArea();
 					}
 					EditArea.Rect = rect;
-					ShowRect();
+					ShowRect(rect);
 				}
 				PictureMap.Invalidate();
 			} catch(Exception ex) {
