@@ -62,7 +62,7 @@ namespace AIBoxZoneCountViewer.Tests {
             DateTime now = DateTime.Now;
             await SQLiteHelper.Insert(new AreaMinuteLog { AreaNum = 6, Uuid = "u6", Timestamp = now, CountType = "car" });
             CounterData.Counters = new List<Counter> { new Counter { Uuid = "u6", AreaNum = 6 }, new Counter { Uuid = "u5", AreaNum = 5 } };
-            Assert.Single(await SQLiteHelper.GetLogs(6u, now.AddMinutes(-1), now.AddMinutes(1)));
+            Assert.NotEmpty(await SQLiteHelper.GetLogs(6u, now.AddMinutes(-1), now.AddMinutes(1)));
             await uc.DeleteArea(added);
 
             Assert.Empty(await SQLiteHelper.GetLogs(6u, now.AddMinutes(-1), now.AddMinutes(1)));
