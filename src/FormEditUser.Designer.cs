@@ -127,7 +127,7 @@ namespace AIBoxZoneCountViewer
             MinimizeBox = false;
             Name = "FormEditUser";
             ShowIcon = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "ユーザー";
             ResumeLayout(false);
             PerformLayout();

@@ -110,7 +110,6 @@ namespace AIBoxZoneCountViewer
             ListUser.TabIndex = 0;
             ListUser.UseCompatibleStateImageBehavior = false;
             ListUser.View = View.Details;
-            ListUser.DoubleClick += ButtonEdit_Click;
             // 
             // ColumnID
             // 
