@@ -149,7 +149,7 @@ namespace AIBoxZoneCountViewer {
 				var (_, bmp) = await Api.GetSnapshots(file);
 				if(bmp == null || item.ListView == null) { return; }
 				item.ImageKey = (++ThumbNo).ToString();
-				ImageListThumb.Images.Add(item.ImageKey, bmp);
+				ImageListThumb.Images.Add(item.ImageKey, new Bitmap(bmp, ImageListThumb.ImageSize));
 				var old = PictureSnapshot.Image;
 				PictureSnapshot.Image = bmp;
 				old?.Dispose();
