@@ -13,9 +13,6 @@ namespace AIBoxZoneCountViewer {
 	/// </summary>
 	public partial class UCCamView : UserControl {
 
-		/// <summary>イベントリストの最大件数</summary>
-		private const int EventListMax = 100;
-
 		/// <summary>API管理クラス</summary>
 		private APIFunc Api;
 
@@ -135,8 +132,9 @@ namespace AIBoxZoneCountViewer {
 					info.Time.ToString("yyyy/MM/dd HH:mm:ss"), info.ChName, info.EventName, info.Count.ToString(), info.Uuid
 				});
 				ListEvent.Items.Insert(0, item);
-				if(ListEvent.Items.Count > EventListMax) {
-					var last = ListEvent.Items[EventListMax];
+				// イベントログ最大件数の下限を超えた古い行はサムネイルごと消す
+				if(ListEvent.Items.Count > AplSet.EventLogMaxLimitLow) {
+					var last = ListEvent.Items[AplSet.EventLogMaxLimitLow];
 					ImageListThumb.Images.RemoveByKey(last.ImageKey);
 					last.Remove();
 				}

@@ -43,6 +43,8 @@ namespace AIBoxStub {
         private readonly List<string> SnapshotNames = new List<string>();
         private Timer TmPost;
         private volatile bool Running;
+        /// <summary>libgdiplus の文字描画はスレッドセーフでないので、フレーム描画は1スレッドずつ</summary>
+        private static readonly object DrawLock = new object();
 
         private int Channels => Opt.FourCh ? 4 : 8;
 
@@ -305,6 +307,7 @@ namespace AIBoxStub {
         /// チャンネル名と時刻を描いたJPEGを作る
         /// </summary>
         private static byte[] DrawFrame(string chName, DateTime tm, string note) {
+            lock (DrawLock)
             using (var bmp = new Bitmap(640, 360))
             using (var g = Graphics.FromImage(bmp))
             using (var font = new Font(FontFamily.GenericSansSerif, 28))

@@ -24,7 +24,7 @@ namespace AIBoxZoneCountViewer.Tests {
             // スナップショットはゾーンイベント送信時に描かれる（送信先はどこでもよい）
             var opt = new StubOptions { Port = port, FourCh = true, Zones = { "zone-a" }, IntervalSec = 1, PostUrl = "http://127.0.0.1:9/" };
             var oldCtx = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             var stub = new StubServer(opt);
             try {
                 using (var form = new Form { Width = 1280, Height = 900 })
@@ -35,6 +35,7 @@ namespace AIBoxZoneCountViewer.Tests {
                     api.InitClient("127.0.0.1", port, false, "", "");
                     form.Controls.Add(view);
                     form.Show();
+                    SynchronizationContext.SetSynchronizationContext(new FormContext(form));
                     var init = view.Init(api);
                     Pump(() => init.IsCompleted);
 
@@ -65,6 +66,7 @@ namespace AIBoxZoneCountViewer.Tests {
             }
             finally {
                 stub.Dispose();
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 SynchronizationContext.SetSynchronizationContext(oldCtx);
             }
         }
@@ -81,6 +83,17 @@ namespace AIBoxZoneCountViewer.Tests {
                 list.Columns[1].Width = 150;
                 Assert.Equal(new[] { 201, 150, 103, 104, 105 }, AplSet.Xd.EventListViewColumnWidths);
             }
+        }
+
+        /// <summary>
+        /// await の続きをテストのスレッドのフォームで動かす（Mono の WindowsFormsSynchronizationContext は、
+        /// プロセスで最初にコントロールを作ったスレッドへ送るため、前のテストが別スレッドで動いていると Pump で処理されない。
+        /// コントロールを作るたびに差し替えられないよう AutoInstall は止めておく）
+        /// </summary>
+        private class FormContext : SynchronizationContext {
+            private readonly Form Form;
+            public FormContext(Form form) { Form = form; }
+            public override void Post(SendOrPostCallback d, object state) { Form.BeginInvoke(d, state); }
         }
 
         private static List<T> Find<T>(Control c) where T : Control {
