@@ -667,6 +667,11 @@ namespace AIBoxZoneCountViewer {
 
         private void LabelUserGuide_Click(object sender, EventArgs e) {
             try {
+                if (Environment.OSVersion.Platform == PlatformID.Unix) {
+                    // Mono の UseShellExecute は関連付けで開かないため、xdg-open に渡す
+                    Process.Start(new ProcessStartInfo("xdg-open", $"\"{Path.Combine(Application.StartupPath, "UserGuide.pdf")}\"") { UseShellExecute = false });
+                    return;
+                }
                 Process.Start(new ProcessStartInfo("UserGuide.pdf") { UseShellExecute = true });
             }
             catch (Exception ex) {
@@ -679,6 +684,10 @@ namespace AIBoxZoneCountViewer {
                 var url = "";
                 url += AplSet.Xd.AIBox.Https ? "https://" : "http://";
                 url += $"{AplSet.Xd.AIBox.IP}:{AplSet.Xd.AIBox.Port}";
+                if (Environment.OSVersion.Platform == PlatformID.Unix) {
+                    Process.Start(new ProcessStartInfo("xdg-open", url) { UseShellExecute = false });
+                    return;
+                }
                 Process.Start(new ProcessStartInfo {
                     FileName = url,
                     UseShellExecute = true

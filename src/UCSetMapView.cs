@@ -153,6 +153,10 @@ namespace AIBoxZoneCountViewer {
 
 		private void ButtonDelete_Click(object sender, EventArgs e) {
 			try {
+				if(CounterData.GetAreasInMap(((Map)ListMap.SelectedItem).MapNum).Count > 0) {
+					MessageBox.Show($"マップ「{ListMap.SelectedItem}」にはエリアがあるため削除できません。\r\n先にエリア管理でエリアを削除してください。", AplSet.AplName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					return;
+				}
 				if(MessageBox.Show($"マップ「{ListMap.SelectedItem}」を削除します。\r\nよろしいですか？", AplSet.AplName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 					DeleteMap(ListMap.SelectedIndex);
 				}

@@ -19,8 +19,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public enum Docking { Top, Right, Bottom, Left }
     public enum ScrollBarButtonStyles { None, ResetZoom, SmallScroll, All }
 
+    /// <summary>実物のグラフと同じく、変わるとグラフ（Owner）を描き直すコレクション</summary>
+    public class ChartCollection<T> : Collection<T>
+    {
+        internal Control Owner;
+        protected override void InsertItem(int index, T item) { base.InsertItem(index, item); Changed(item); }
+        protected override void SetItem(int index, T item) { base.SetItem(index, item); Changed(item); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed(default(T)); }
+        protected override void ClearItems() { base.ClearItems(); Changed(default(T)); }
+        private void Changed(T item)
+        {
+            if (item is Series s) s.Points.Owner = Owner;
+            Owner?.Invalidate();
+        }
+    }
+
     /// <summary>名前で引ける要素のコレクション</summary>
-    public class NamedCollection<T> : Collection<T> where T : class
+    public class NamedCollection<T> : ChartCollection<T> where T : class
     {
         public T this[string name] => this.FirstOrDefault(x => (string)typeof(T).GetProperty("Name").GetValue(x) == name);
     }
@@ -42,6 +57,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
             BackColor = Color.White;
+            ChartAreas.Owner = Series.Owner = Legends.Owner = this;
         }
 
         /// <summary>ズーム中の X 軸を動かすスクロールバー（ScrollBar.Enabled のとき表示）</summary>
@@ -349,7 +365,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public bool IsEmpty { get; set; }
     }
 
-    public class DataPointCollection : Collection<DataPoint>
+    public class DataPointCollection : ChartCollection<DataPoint>
     {
         /// <summary>X が DateTime のときは OLE オートメーション日付に変換する</summary>
         public int AddXY(object xValue, object yValue)

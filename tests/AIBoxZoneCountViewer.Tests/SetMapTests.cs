@@ -35,6 +35,22 @@ namespace AIBoxZoneCountViewer.Tests {
                 // 番号は件数+1ではなく最大値+1（削除後も既存の番号と重ならない）
                 uc.AddMap("3F", new Bitmap(10, 10));
                 Assert.Equal(new uint[] { 2, 3 }, CounterData.Maps.Select(m => m.MapNum));
+
+                // エリアのあるマップは削除ボタンで消えず、エリアを消した後は消える
+                // （出たメッセージの既定ボタンを押す：確認なら「はい」、警告なら OK）
+                var delete = (Button)uc.Controls.Find("ButtonDelete", true)[0];
+                using (var timer = new Timer { Interval = 100 }) {
+                    timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault()?.AcceptButton?.PerformClick();
+                    timer.Start();
+                    CounterData.Areas = new List<Area> { new Area { AreaNum = 1, MapNum = 3, Name = "ロビー" } };
+                    list.SelectedIndex = 1;
+                    delete.PerformClick();
+                    Assert.True(CounterData.LoadMaps());
+                    Assert.Equal(new uint[] { 2, 3 }, CounterData.Maps.Select(m => m.MapNum));
+                    CounterData.Areas = new List<Area>();
+                    delete.PerformClick();
+                    Assert.Equal(new uint[] { 2 }, CounterData.Maps.Select(m => m.MapNum));
+                }
             }
         }
     }
