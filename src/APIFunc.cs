@@ -355,7 +355,7 @@ namespace AIBoxZoneCountViewer
                     if (code == HttpStatusCode.OK)
                     {
                         //返却データを抽出
-                        images = (await res.Content.ReadAsStringAsync()).Replace("\"", "").Trim(new char[] { '[', ']', '\n' }).Split(',');
+                        images = JsonConvert.DeserializeObject<string[]>(await res.Content.ReadAsStringAsync());
                     }
                     //異常
                     else
@@ -410,10 +410,11 @@ namespace AIBoxZoneCountViewer
                     {
                         //適正なコードが返ってきたら
                         using (var strm = await res.Content.ReadAsStreamAsync())
+                        using (var img = new Bitmap(strm))
                         {
-                            //画像をビットマップ化
+                            //画像をビットマップ化（ストリームを閉じても使えるよう複製する）
                             //画像が壊れていたら、例外処理に飛ばす。
-                            bmp = new Bitmap(strm);
+                            bmp = new Bitmap(img);
                         }
                     }
                     //異常

@@ -150,11 +150,11 @@ namespace AIBoxZoneCountViewer
                         //発動済みリストに追加
                         Dones.Add(alart.Clone());
 
+                        //アラートダイアログ表示数カウントアップ（呼び出し前に数え、続く発動を止める）
+                        AlartFormShown++;
                         //アラートダイアログ呼び出し
                         ctrl.BeginInvoke(new Action(() =>
                         {
-                            //アラートダイアログ表示数カウントアップ
-                            AlartFormShown++;
                             try
                             {
                                 string msg = string.Format("[{0:yyyy/MM/dd HH:mm:ss}] ", CommonFunc.GetAiboxTime());
@@ -180,6 +180,7 @@ namespace AIBoxZoneCountViewer
                             //アラートダイアログ表示数カウントダウン
                             AlartFormShown--;
                         }));                            //アラートダイアログ呼び出し完了
+                        break;
                     }
                 }               //セットリスト走査完了
             }

@@ -254,7 +254,12 @@ namespace AIBoxZoneCountViewer
                     }
                 }
                 else
+                {
+                    // 複製した画像は手放すときに破棄する
+                    var old = base.Image;
                     base.Image = null;
+                    old?.Dispose();
+                }
             }
             catch (Exception ex)
             {
@@ -335,6 +340,7 @@ namespace AIBoxZoneCountViewer
         public void Clear()
         {
             CamName = "";
+            LblCamName.Visible = false;
             LblState.Visible = false;
             SetImage(null);
         }

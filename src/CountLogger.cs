@@ -15,6 +15,8 @@ namespace AIBoxZoneCountViewer
         private static readonly Dictionary<string, MinuteMaxCounter> MaxCounters = new Dictionary<string, MinuteMaxCounter>();
         /// <summary>Update 用ロックオブジェクト</summary>
         private static object UpdateLock = new object();
+        /// <summary>最後にログを保存した分</summary>
+        private static DateTime SavedMinute = DateTime.MinValue;
 
         /// <summary>
         /// Must run before any Save tick, because Save reads and writes through SQLiteHelper. The
@@ -145,11 +147,17 @@ namespace AIBoxZoneCountViewer
                     return;
 
                 var now = CommonFunc.GetAiboxTime();
+                var minute = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
 
                 // Running only at second 59 gives one row per minute. With 1 s ticks, drift could
-                // make a minute hit 59 twice or not at all.
-                if (now.Second != 59)
+                // make a minute hit 59 twice or not at all: a second tick in the same minute does
+                // nothing, and a minute that missed 59 is saved on the next tick.
+                if (now.Second != 59 && SavedMinute != minute.AddMinutes(-2))
                     return;
+                var stamp = (now.Second == 59) ? minute : minute.AddMinutes(-1);
+                if (stamp == SavedMinute)
+                    return;
+                SavedMinute = stamp;
 
                 //MaxCountersの内容をすべて保存する
                 // 「59秒」付近のみ実行される想定
@@ -210,7 +218,7 @@ namespace AIBoxZoneCountViewer
                     log.AreaNum = area.AreaNum;
                     // Seconds are truncated, so 12:34:59 is stored as 12:34:00, matching the
                     // minute the maxima belong to.
-                    log.Timestamp = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
+                    log.Timestamp = stamp;
                     log.CountType = area.Zone ? "Zone" : "Occupancy";
 
                     await SQLiteHelper.Insert(log);
@@ -249,7 +257,7 @@ namespace AIBoxZoneCountViewer
             DateTime start = date.Date;
             // end is the last tick of the day, so the loop below includes the 23:xx bucket of that
             // day.
-            DateTime end = date.AddDays(1).AddTicks(-1);
+            DateTime end = start.AddDays(1).AddTicks(-1);
 
             var logs = await SQLiteHelper.GetLogs(areaNum, start, end);
 

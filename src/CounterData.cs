@@ -245,11 +245,10 @@ namespace AIBoxZoneCountViewer {
         private static Image Base64ToImage(string base64) {
             if (string.IsNullOrEmpty(base64))
                 return null;
-            // Image.FromStream needs its stream to stay open for the life of the image. Here the
-            // stream is disposed on return.
-            using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(base64))) {
-                return Image.FromStream(ms);
-            }
+            // Image.FromStream needs its stream to stay open for the life of the image, so the
+            // memory stream is left to the image.
+            MemoryStream ms = new MemoryStream(Convert.FromBase64String(base64));
+            return Image.FromStream(ms);
         }
 
 

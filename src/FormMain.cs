@@ -1088,11 +1088,14 @@ namespace AIBoxZoneCountViewer {
                                             Time = countInfo.Time
                                         };
                                         if (CounterData.UpdateCounters(newCounter)) {
-                                            // カウント表示更新
-                                            UpdateCount();
+                                            // 受信スレッドから画面に触れないよう、UIスレッドで実行する
+                                            BeginInvoke((Action)(() => {
+                                                // カウント表示更新
+                                                UpdateCount();
 
-                                            // アラート監視
-                                            AlartManager.ShowAlart(this, area, newCounter.Count);
+                                                // アラート監視
+                                                AlartManager.ShowAlart(this, area, newCounter.Count);
+                                            }));
                                         }
                                     }
                                 }

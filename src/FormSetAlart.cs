@@ -108,8 +108,10 @@ namespace AIBoxZoneCountViewer
                             break;
                         }
                     }
-                    ComboMap.SelectedIndex = 0;
-                    ComboArea.SelectedIndex = 0;
+                    if (ComboMap.Items.Count > 0)
+                        ComboMap.SelectedIndex = 0;
+                    if (ComboArea.Items.Count > 0)
+                        ComboArea.SelectedIndex = 0;
                     NumTime.Value = 10;
                 }
             }

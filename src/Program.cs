@@ -27,8 +27,8 @@ namespace AIBoxZoneCountViewer {
         /// </summary>
         [STAThread]
         static void Main() {
-            // Any exception below, including a failure reading another process's module path, ends
-            // startup with an error box; the finally block still logs the stop.
+            // Any exception below ends startup with an error box; the finally block still logs the
+            // stop.
             try {
                 // 多重起動をチェックして、もし起動していたら既に起動しているプロセスを優先する。
                 var prevProc = GetPreviousProcess();
@@ -92,10 +92,9 @@ namespace AIBoxZoneCountViewer {
                 while (true) {
                     using (var fm1 = new FormLogin()) {
                         bool fLogin = false;
-                        // Logs in as Users[0], not necessarily the user that was just added to the
-                        // end of the list.
+                        // Logs in as the administrator that was just added to the end of the list.
                         if (AdminRegistered && UserFunc.Users.Count > 0) {
-                            UserFunc.LoginUser = UserFunc.Users[0];
+                            UserFunc.LoginUser = UserFunc.Users[UserFunc.Users.Count - 1];
                             AdminRegistered = false;
                             fLogin = true;
                         }
@@ -169,10 +168,15 @@ namespace AIBoxZoneCountViewer {
             // copies installed elsewhere are not counted.
             foreach (Process p in Process.GetProcessesByName(curProc.ProcessName)) {
                 //同じプロセス名、同じメイン モジュールのファイル パスであるか確認する。
-                if ((p.Id != curProc.Id) &&
-                    (String.Compare(p.MainModule.FileName, curProc.MainModule.FileName, true) == 0)) {
-                    //同じファイル・パスであった時は、二重起動しているのでその Process を返す。
-                    return p;
+                try {
+                    if ((p.Id != curProc.Id) &&
+                        (String.Compare(p.MainModule.FileName, curProc.MainModule.FileName, true) == 0)) {
+                        //同じファイル・パスであった時は、二重起動しているのでその Process を返す。
+                        return p;
+                    }
+                }
+                catch (System.ComponentModel.Win32Exception) {
+                    // 他のユーザーのプロセスはモジュールを読めないので、別のコピーとして飛ばす
                 }
             }
             //見つからなかった時は、null を返して戻る。

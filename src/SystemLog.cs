@@ -113,9 +113,9 @@ namespace AIBoxZoneCountViewer {
                     .Where(File.Exists);
             }
             else {
-                // Throws if the log folder does not exist yet, since this is outside the try
-                // blocks.
-                files = Directory.GetFiles(dir, "Log_*.txt");
+                // Before the first entry the log folder does not exist yet, and there is nothing to
+                // read.
+                files = Directory.Exists(dir) ? Directory.GetFiles(dir, "Log_*.txt") : new string[0];
             }
 
             foreach (string path in files) {

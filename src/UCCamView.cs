@@ -142,7 +142,7 @@ namespace AIBoxZoneCountViewer {
 				// 最新のスナップショットを取得
 				if(Api == null) { return; }
 				var (code, images) = await Api.GetSnapshotImages();
-				var file = (code == HttpStatusCode.OK) ? images.Last().Trim() : "";
+				var file = (code == HttpStatusCode.OK) ? images.LastOrDefault()?.Trim() ?? "" : "";
 				if(file == "") { return; }
 				var (_, bmp) = await Api.GetSnapshots(file);
 				if(bmp == null || item.ListView == null) { return; }

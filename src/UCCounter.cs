@@ -38,7 +38,7 @@ namespace AIBoxZoneCountViewer
             {
                 LabelMap, LabelArea, LabelKind, LabelCount,LabelEntCount,LabelExtCount, LabelTime, LabelName, LabelUuid
             };
-            if (labelLefts != null && labelLefts.Count >= labels.Count)
+            if (labelLefts != null && labelLefts.Count > labels.Count)
             {
                 for (int i = 0; i < labels.Count; i++)
                 {
@@ -49,9 +49,9 @@ namespace AIBoxZoneCountViewer
                 }
             }
             // Entries 4 to 9 are the boundaries of the columns from LabelEntCount to LabelUuid,
-            // which sub rows reuse.
+            // which sub rows reuse; without them sub rows keep their own layout.
             int[] subIndexes = new int[] { 4, 5, 6, 7, 8, 9 };
-            SubLabelLefts = subIndexes.Select(i => labelLefts[i]).ToList();
+            SubLabelLefts = (labelLefts != null && labelLefts.Count > labels.Count) ? subIndexes.Select(i => labelLefts[i]).ToList() : null;
 
             InitView(counter);
         }

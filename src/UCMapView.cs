@@ -280,11 +280,9 @@ namespace AIBoxZoneCountViewer {
 				ChartMain.HandleCreated += ChartMain_HandleCreated;
 				return;
 			}
-			// WaitAsync(0) does not wait: while another build holds the lock, this call returns at
-			// once and its request is dropped, not queued.
-			if(!await ChartLock.WaitAsync(0)) {
-				return;
-			}
+			// While another build holds the lock, this request waits for it and then builds with
+			// the selection and options of that moment.
+			await ChartLock.WaitAsync();
 			try {
 				// Rechecked after taking the lock, since the selection may have been cleared
 				// meanwhile.

@@ -65,6 +65,21 @@ namespace AIBoxZoneCountViewer.Tests {
         }
 
         [Fact]
+        public void AddWithoutMapsStartsWithDefaultTime() {
+            Setup();
+            CounterData.Maps = new List<Map>();
+            using (var f = new FormSetAlart(new List<string> { "通知1" }))
+            using (var timer = new Timer { Interval = 100 }) {
+                // エラーが出たら閉じる
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(o => o != f)?.AcceptButton?.PerformClick();
+                timer.Start();
+                f.Show();
+                Assert.Equal("通知2", f.Controls.Find("TextName", true)[0].Text);
+                Assert.Equal(10, ((NumericUpDown)f.Controls.Find("NumTime", true)[0]).Value);
+            }
+        }
+
+        [Fact]
         public void EditKeepsOwnNameOutOfDuplicateNames() {
             var a = Setup();
             var b = a.Clone();

@@ -55,6 +55,11 @@ namespace AIBoxZoneCountViewer.Tests {
                 view.UpdateView();
                 Assert.Equal(new[] { "c2", "c1", "c3" }, flow.Controls.OfType<UCCounter>().Select(u => u.Counter.Uuid));
             }
+            // 列位置がない・足りない行も、サブ行は自身の配置のまま作れる
+            using (var uc = new UCCounter(Occupancy(4, T), null))
+                Assert.Equal(2, uc.Controls.OfType<UCSubCounter>().Count());
+            using (var uc = new UCCounter(Occupancy(4, T), Enumerable.Range(0, 9).ToList()))
+                Assert.Equal(2, uc.Controls.OfType<UCSubCounter>().Count());
         }
     }
 }

@@ -24,7 +24,7 @@ namespace AIBoxZoneCountViewer.Tests {
 			var area = SetupArea();
 			SQLiteHelper.Init();
 			await SQLiteHelper.DeleteAreaLogs(area);
-			// 10:00～10:02 は 2,4,9 → 10:00 の30分平均 5、10:40 の 6 → 10:30 は 6
+			// 10:00～10:02 は 2,4,9 → 10:00 の30分平均 5、10:40 の 6 と 10:41 の 10 → 10:30 は 8
 			var minutes = new Dictionary<int, int> { { 0, 2 }, { 1, 4 }, { 2, 9 }, { 40, 6 } };
 			foreach(var kv in minutes) {
 				CommonFunc.SetTmBase(new DateTime(2026, 1, 5, 10, kv.Key, 59));
@@ -32,8 +32,15 @@ namespace AIBoxZoneCountViewer.Tests {
 				CounterData.Counters = new List<Counter> { counter };
 				CountLogger.Update(counter);
 				CountLogger.Save();
+				// 59秒の回が2度あっても1行
+				CountLogger.Save();
 			}
-			for(int i = 0; i < 50 && (await SQLiteHelper.GetLogs(area.AreaNum, new DateTime(2026, 1, 5), new DateTime(2026, 1, 6))).Count < 4; i++) {
+			// 59秒の回がなかった分は次の回に保存する
+			CommonFunc.SetTmBase(new DateTime(2026, 1, 5, 10, 41, 30));
+			CountLogger.Update(new Counter { Uuid = area.Uuid, AreaNum = area.AreaNum, Count = 10 });
+			CommonFunc.SetTmBase(new DateTime(2026, 1, 5, 10, 42, 0));
+			CountLogger.Save();
+			for(int i = 0; i < 50 && (await SQLiteHelper.GetLogs(area.AreaNum, new DateTime(2026, 1, 5), new DateTime(2026, 1, 6))).Count < 5; i++) {
 				await Task.Delay(100);
 			}
 
@@ -47,7 +54,16 @@ namespace AIBoxZoneCountViewer.Tests {
 			Assert.Equal("日時,平均カウント", lines[0]);
 			Assert.Contains("2026/01/05 09:30,0", lines);
 			Assert.Contains("2026/01/05 10:00,5", lines);
-			Assert.Contains("2026/01/05 10:30,6", lines);
+			Assert.Contains("2026/01/05 10:30,8", lines);
+
+			// 時刻付きの日付でも、その日の分だけを返す
+			CommonFunc.SetTmBase(new DateTime(2026, 1, 6, 0, 10, 59));
+			CountLogger.Save();
+			for(int i = 0; i < 50 && (await SQLiteHelper.GetLogs(area.AreaNum, new DateTime(2026, 1, 6), new DateTime(2026, 1, 7))).Count < 1; i++) {
+				await Task.Delay(100);
+			}
+			var day = await CountLogger.GetDateCount(area.AreaNum, new DateTime(2026, 1, 5, 12, 0, 0), 30, true);
+			Assert.Equal(new[] { "10:00", "10:30" }, day.Select(p => p.Key.ToString("HH:mm")));
 		}
 
 		[Fact]
